@@ -10,6 +10,7 @@ using System.Windows.Controls;
 using System.Xaml;
 using System.Windows;
 using System.Windows.Shapes;
+using Rectangle = System.Windows.Shapes.Rectangle;
 
 namespace AngryPig.Pipeline
 {
