@@ -18,7 +18,7 @@ using Rectangle = System.Windows.Shapes.Rectangle;
 
 namespace AngryPig.Pipeline
 {
-    public class LevelImporter : ContentImporter<LevelInfo>
+    public class LevelImporter2 : ContentImporter<LevelInfo>
     {
         public override LevelInfo Import(string filename, ContentImporterContext context)
         {
