@@ -41,14 +41,14 @@ namespace AngryPig.Pipeline
 			li.COs = ((Canvas)canvas.Children[0]).Children.OfType<Ellipse>().Select(rc => new CircleObject
 			{
 				Origin = new Vector2((float)Canvas.GetLeft(rc), (float)Canvas.GetTop(rc)),
-				Material = rc.Fill?.ToString() == Sample.data.ColorIDs.wood_color ? Materials.wood
-				         : rc.Fill?.ToString() == Sample.data.ColorIDs.crystal_color ? Materials.ice
+				Material = rc.Fill.ToString() == Sample.data.ColorIDs.wood_color ? Materials.wood
+				         : rc.Fill.ToString() == Sample.data.ColorIDs.crystal_color ? Materials.ice
 				         : Materials.stone,
-				Type = rc.Fill?.ToString() == Sample.data.ColorIDs.red_bird_color ? CHARACTER_TYPE.BIRD_RED
-				     : rc.Fill?.ToString() == Sample.data.ColorIDs.yellow_bird_color ? CHARACTER_TYPE.BIRD_YELLOW
-				     : rc.Fill?.ToString() == Sample.data.ColorIDs.black_bird_color ? CHARACTER_TYPE.BIRD_BLACK
-				     : rc.Fill?.ToString() == Sample.data.ColorIDs.small_pig_color ? CHARACTER_TYPE.PIG_SMALL
-				     : rc.Fill?.ToString() == Sample.data.ColorIDs.medium_pig_color ? CHARACTER_TYPE.PIG_MEDIUM
+				Type = rc.Fill.ToString() == Sample.data.ColorIDs.red_bird_color ? CHARACTER_TYPE.BIRD_RED
+				     : rc.Fill.ToString() == Sample.data.ColorIDs.yellow_bird_color ? CHARACTER_TYPE.BIRD_YELLOW
+				     : rc.Fill.ToString() == Sample.data.ColorIDs.black_bird_color ? CHARACTER_TYPE.BIRD_BLACK
+				     : rc.Fill.ToString() == Sample.data.ColorIDs.small_pig_color ? CHARACTER_TYPE.PIG_SMALL
+				     : rc.Fill.ToString() == Sample.data.ColorIDs.medium_pig_color ? CHARACTER_TYPE.PIG_MEDIUM
 				     : CHARACTER_TYPE.PIG_LARGE
 			}).ToArray();
 
