@@ -6,7 +6,6 @@ using System.Drawing.Design;
 using System.Linq;
 using System.Xml.Serialization;
 using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content.Pipeline;
 using TImport = System.String;
 using System.Xaml;
