@@ -17,7 +17,7 @@ using Rectangle = System.Windows.Shapes.Rectangle;
 
 namespace AngryPig.Pipeline
 {
-    public class LevelImporter2 : ContentImporter<LevelInfo>
+    public class OldLevelImporter : ContentImporter<LevelInfo>
     {
         public override LevelInfo Import(string filename, ContentImporterContext context)
         {
